@@ -5,16 +5,16 @@ using System.Windows.Forms;
 namespace Login.Check {
 	class ServerForLocalFileCheck {
 		private string localDirectoryPath;
-		private string servetDirectory;
+		private string serverDirectory;
 
-		public ServerForLocalFileCheck(string localDirectory, string servetDirectory) {
+		public ServerForLocalFileCheck(string localDirectory, string serverDirectory) {
 			this.localDirectoryPath = localDirectory;
-			this.servetDirectory = servetDirectory;
+			this.serverDirectory = serverDirectory;
 		}
 
 		public void Start() {
 			try {
-				this.CheckFileForLocalFile(this.localDirectoryPath, this.servetDirectory);
+				this.CheckFileForLocalFile(this.localDirectoryPath, this.serverDirectory);
 			}
 			catch (Exception ex) {
 				MessageBox.Show(ex.Message, System.Windows.Forms.Application.ProductName,
@@ -37,13 +37,13 @@ namespace Login.Check {
 
 				#region ローカルにあるファイルがサーバーにあるかチェック
 				foreach (string filePath in localFilePathes) {
-					string localFineName = System.IO.Path.GetFileName(filePath);
+					string localFileName = System.IO.Path.GetFileName(filePath);
 
-					bool isExitstFnameForServer = false;
+					bool isExistFnameForServer = false;
 					string[] serverFilePathes = null;
 
-					if (System.IO.Directory.Exists(this.servetDirectory)) {
-						serverFilePathes = System.IO.Directory.GetFiles(this.servetDirectory);
+					if (System.IO.Directory.Exists(this.serverDirectory)) {
+						serverFilePathes = System.IO.Directory.GetFiles(this.serverDirectory);
 					}
 					else {
 						return;
@@ -52,11 +52,11 @@ namespace Login.Check {
 					foreach (string serverfilePath in serverFilePathes) {
 						string serverFName = System.IO.Path.GetFileName(serverfilePath);
 
-						if (serverFName.Equals(localFineName)) {
-							isExitstFnameForServer = true;
+						if (serverFName.Equals(localFileName)) {
+							isExistFnameForServer = true;
 
 							string msg = string.Format("{0} と同じファイルが NAS に存在しますが、" + Environment.NewLine +
-								"{0} を NAS へ移動しますか？", localFineName);  
+								"{0} を NAS へ移動しますか？", localFileName);  
 							
 							DialogResult dialogRes = ShowMessageBox(msg);
 							if (dialogRes == DialogResult.Yes) {
@@ -65,7 +65,7 @@ namespace Login.Check {
 							//キャンセル
 							else if (dialogRes == DialogResult.No) {
 
-								string msg2 = string.Format("{0} をローカルマシンより削除しますか？", localFineName);
+								string msg2 = string.Format("{0} をローカルマシンより削除しますか？", localFileName);
 								DialogResult dialogRes2 = ShowMessageBox(msg2);
 
 								if (dialogRes2 == DialogResult.Yes) {
@@ -77,12 +77,12 @@ namespace Login.Check {
 					}
 
 					// ローカルファイルのサーバー存在チェック
-					if (!isExitstFnameForServer) {
+					if (!isExistFnameForServer) {
 						string filename;
 						string pathSaveDest;
 
 						filename = System.IO.Path.GetFileName(filePath);
-						pathSaveDest = string.Format("{0}\\{1}", servetDirectory, filename);
+						pathSaveDest = string.Format("{0}\\{1}", serverDirectory, filename);
 						CutANDPaste(filePath, pathSaveDest);
 					}
 				}
