@@ -19,7 +19,7 @@ namespace Login {
 		private bool LoginResult = false;
 		#endregion
 
-		#region Constructora
+		#region Constructor
 
 		/// <summary>
 		/// コンストラクタ
